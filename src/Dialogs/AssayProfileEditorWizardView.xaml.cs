@@ -1,0 +1,29 @@
+using System.Windows;
+using System.Windows.Controls;
+using Ralsatra.ApplicationFramework.Presentation.Dialogs.Wizard;
+
+namespace Ident.AssayProfileEditor.Dialogs
+{
+    /// <summary>
+    /// Interaction logic for AssayProfileEditorWizardView.xaml
+    /// </summary>
+    public partial class AssayProfileEditorWizardView : IAssayProfileEditorWizardView
+    {
+        public AssayProfileEditorWizardView()
+        {
+            InitializeComponent();
+        }
+
+        private void StepMarker_Click(object sender, RoutedEventArgs e)
+        {
+            var wizardViewModel = (WizardViewModelBase)DataContext;
+            if (wizardViewModel == null)
+            {
+                return;
+            }
+
+            var pageViewModel = (IWizardPageViewModel)((FrameworkElement)sender).DataContext;
+            wizardViewModel.MoveToPageCommand.Execute(pageViewModel);
+        }
+    }
+}

@@ -1,0 +1,33 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using AssayProfileEditorResources = Ident.AssayProfileEditor.Resources;
+using Qiagen.ApplicationFramework.Foundation.Dialogs;
+using Qiagen.ApplicationFramework.Internationalization;
+using Qiagen.ApplicationFramework.Presentation.Dialogs;
+using Qiagen.ApplicationFramework.Presentation.MVVM;
+using Qiagen.ApplicationFramework.Presentation.Events;
+using Qiagen.ApplicationFramework.Internationalization.Dictionaries;
+
+namespace Ident.AssayProfileEditor.Dialogs
+{
+    /// <summary>
+    /// Interaction logic for DevelopmentEnvironmentView.xaml
+    /// </summary>
+    public partial class DevelopmentEnvironmentView : QiaViewBase, IDevelopmentEnvironmentView
+    {
+        #region Constructors
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="DevelopmentEnvironmentView"/> class.
+        /// </summary>
+        public DevelopmentEnvironmentView()
+        {
+            // The view holds no logic of its own; its content and behaviour come from the XAML and
+            // the bound view model.
+            InitializeComponent();
+        }
+
+        #endregion
+    }
+}
