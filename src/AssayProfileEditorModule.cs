@@ -9,9 +9,9 @@ using Ident.Infrastructure.Interfaces;
 using Ident.Infrastructure.Services.RexAndRetFileServices.RetFileHandling;
 using Ident.Infrastructure.Services.RexAndRetFileServices.RexImport;
 using Microsoft.Practices.Composite.Modularity;
-using Microsoft.Practices.Unity;
-using Ralsatra.ApplicationFramework.Presentation.Dialogs;
-using Ralsatra.ApplicationFramework.Presentation.Utility;
+using Unity;
+using Unity.Lifetime;
+using Qiagen.ApplicationFramework.Presentation.Utility;
 
 namespace Ident.AssayProfileEditor
 {

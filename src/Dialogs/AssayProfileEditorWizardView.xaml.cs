@@ -1,6 +1,5 @@
 using System.Windows;
-using System.Windows.Controls;
-using Ralsatra.ApplicationFramework.Presentation.Dialogs.Wizard;
+using Qiagen.ApplicationFramework.Presentation.Dialogs.Wizard;
 
 namespace Ident.AssayProfileEditor.Dialogs
 {

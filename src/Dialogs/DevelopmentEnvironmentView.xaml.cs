@@ -1,13 +1,4 @@
-using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Controls.Primitives;
-using AssayProfileEditorResources = Ident.AssayProfileEditor.Resources;
-using Qiagen.ApplicationFramework.Foundation.Dialogs;
-using Qiagen.ApplicationFramework.Internationalization;
-using Qiagen.ApplicationFramework.Presentation.Dialogs;
 using Qiagen.ApplicationFramework.Presentation.MVVM;
-using Qiagen.ApplicationFramework.Presentation.Events;
-using Qiagen.ApplicationFramework.Internationalization.Dictionaries;
 
 namespace Ident.AssayProfileEditor.Dialogs
 {

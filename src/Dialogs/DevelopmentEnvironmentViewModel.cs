@@ -1,13 +1,10 @@
 using System;
-using Ident.Infrastructure.Environments;
 using Ident.Infrastructure.Events;
-using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Composite.Presentation.Events;
-using Microsoft.Practices.Unity;
-using Ralsatra.ApplicationFramework.Foundation;
-using Ralsatra.ApplicationFramework.Foundation.Security;
-using Ralsatra.ApplicationFramework.Presentation.Environments;
-using Ralsatra.ApplicationFramework.Presentation.MVVM;
+using Unity;
+using Qiagen.ApplicationFramework.Foundation.Security;
+using Qiagen.ApplicationFramework.Presentation.Environments;
+using Qiagen.ApplicationFramework.Presentation.MVVM;
 
 namespace Ident.AssayProfileEditor.Dialogs
 {
@@ -72,7 +69,7 @@ namespace Ident.AssayProfileEditor.Dialogs
         {
             base.OnPrepare();
 
-            ISessionController sessionController = Container.Resolve<Ralsatra.ApplicationFramework.Foundation.Security.ISessionController>();
+            ISessionController sessionController = Container.Resolve<Qiagen.ApplicationFramework.Foundation.Security.ISessionController>();
 
             // Only users holding the EditIdentConfiguration permission may activate this
             // workspace. The check runs once, during preparation.

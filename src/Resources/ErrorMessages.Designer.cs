@@ -251,6 +251,11 @@ namespace Ident.AssayProfileEditor.Resources {
         /// </summary>
         public class MessageKeys {
             
+            /// <summary>
+            ///   Name of the plugin whose assay profiles use the standard workflow.
+            /// </summary>
+            public const string AssayEditor_PluginModuleNameBPA = "BPA";
+            
             private static Qiagen.ApplicationFramework.Internationalization.MessageKey _assayEditorControllerUnknownOpticalConfiguration;
             
             private static Qiagen.ApplicationFramework.Internationalization.MessageKey _assayProfileEmptyProfileName;

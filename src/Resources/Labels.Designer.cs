@@ -444,6 +444,18 @@ namespace Ident.AssayProfileEditor.Resources {
             }
         }
         
+        public static string AssayProfileEditorView_Title_txt {
+            get {
+                return ResourceManager.GetString("AssayProfileEditorView_Title_txt", _resourceCulture);
+            }
+        }
+        
+        public static string MainWindow_Title {
+            get {
+                return ResourceManager.GetString("MainWindow_Title", _resourceCulture);
+            }
+        }
+        
         /// <summary>
         ///   Contains the keys for resources used in Ident.AssayProfileEditor.Resources.Labels
         /// </summary>
@@ -511,6 +523,8 @@ namespace Ident.AssayProfileEditor.Resources {
             public const string Ok_btn_lbl = "Ok_btn_lbl";
             public const string RunProfileViewModel_Confirmation_lbl = "RunProfileViewModel_Confirmation_lbl";
             public const string StepGeneral_Headline_lbl = "StepGeneral_Headline_lbl";
+            public const string AssayProfileEditorView_Title_txt = "AssayProfileEditorView_Title_txt";
+            public const string MainWindow_Title = "MainWindow_Title";
         }
         
         /// <summary>
@@ -643,6 +657,10 @@ namespace Ident.AssayProfileEditor.Resources {
             private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _runProfileViewModel_Confirmation_lbl;
             
             private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _stepGeneral_Headline_lbl;
+            
+            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _assayProfileEditorView_Title_txt;
+            
+            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _mainWindow_Title;
             
             public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayProfile_AddAPS_lbl {
                 get {
@@ -1022,6 +1040,18 @@ namespace Ident.AssayProfileEditor.Resources {
                 }
             }
 
+            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayProfileEditorView_Title_txt {
+                get {
+                    return _assayProfileEditorView_Title_txt;
+                }
+            }
+            
+            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey MainWindow_Title {
+                get {
+                    return _mainWindow_Title;
+                }
+            }
+            
             static MessageKeys()
             {
                 _assayProfile_AddAPS_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Ident.AssayProfileEditor.Resources.Labels.ResourceManager, "AssayProfile_AddAPS_lbl", 90031);
@@ -1087,6 +1117,8 @@ namespace Ident.AssayProfileEditor.Resources {
                 _ok_btn_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Ident.AssayProfileEditor.Resources.Labels.ResourceManager, "Ok_btn_lbl", 90169);
                 _runProfileViewModel_Confirmation_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Ident.AssayProfileEditor.Resources.Labels.ResourceManager, "RunProfileViewModel_Confirmation_lbl", 90072);
                 _stepGeneral_Headline_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Ident.AssayProfileEditor.Resources.Labels.ResourceManager, "StepGeneral_Headline_lbl", 90183);
+                _assayProfileEditorView_Title_txt = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Ident.AssayProfileEditor.Resources.Labels.ResourceManager, "AssayProfileEditorView_Title_txt", 90038);
+                _mainWindow_Title = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Ident.AssayProfileEditor.Resources.Labels.ResourceManager, "MainWindow_Title", 90039);
             }
         }
     }

@@ -237,6 +237,83 @@ namespace Ident.AssayProfileEditor.Resources {
                 return ResourceManager.GetString("AssayProfileEditor_UnsavedChanges_InAssayProfile", _resourceCulture);
             }
         }
+        /// <summary>
+        ///  Looks up a localized string similar to Assay library information..
+        /// </summary>
+        public static string AssayProfileEditor_AssayLibrary_info
+        {
+            get
+            {
+                return ResourceManager.GetString("AssayProfileEditor_AssayLibrary_info", _resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///  Looks up a localized string similar to General information..
+        /// </summary>
+        public static string AssayProfileEditor_General_info
+        {
+            get
+            {
+                return ResourceManager.GetString("AssayProfileEditor_General_info", _resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///  Looks up a localized string similar to Additional information..
+        /// </summary>
+        public static string AssayProfileEditor_Additional_info
+        {
+            get
+            {
+                return ResourceManager.GetString("AssayProfileEditor_Additional_info", _resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///  Looks up a localized string similar to Assay library information for quantitative assays..
+        /// </summary>
+        public static string AssayProfileEditor_AssayLibraryOld_info
+        {
+            get
+            {
+                return ResourceManager.GetString("AssayProfileEditor_AssayLibraryOld_info", _resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///  Looks up a localized string similar to Results information..
+        /// </summary>
+        public static string AssayProfileEditor_Results_info
+        {
+            get
+            {
+                return ResourceManager.GetString("AssayProfileEditor_Results_info", _resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///  Looks up a localized string similar to Material number information..
+        /// </summary>
+        public static string AssayProfileEditor_MaterialNumber_info
+        {
+            get
+            {
+                return ResourceManager.GetString("AssayProfileEditor_MaterialNumber_info", _resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///  Looks up a localized string similar to Assay parameter set name information..
+        /// </summary>
+        public static string AssayProfileEditor_ApsName_info
+        {
+            get
+            {
+                return ResourceManager.GetString("AssayProfileEditor_ApsName_info", _resourceCulture);
+            }
+        }
+
     }
 }
 namespace Ident.AssayProfileEditor.Resources {
@@ -265,6 +342,13 @@ namespace Ident.AssayProfileEditor.Resources {
             public const string AssayProfileEditor_QIAsymphony_Worklist_msg = "AssayProfileEditor_QIAsymphony_Worklist_msg";
             public const string AssayProfileEditor_QuantitativeAssay_msg = "AssayProfileEditor_QuantitativeAssay_msg";
             public const string AssayProfileEditor_UnsavedChanges_InAssayProfile = "AssayProfileEditor_UnsavedChanges_InAssayProfile";
+            public const string AssayProfileEditor_AssayLibrary_info = "AssayProfileEditor_AssayLibrary_info";
+            public const string AssayProfileEditor_General_info = "AssayProfileEditor_General_info";
+            public const string AssayProfileEditor_Additional_info = "AssayProfileEditor_Additional_info";
+            public const string AssayProfileEditor_AssayLibraryOld_info = "AssayProfileEditor_AssayLibraryOld_info";
+            public const string AssayProfileEditor_Results_info = "AssayProfileEditor_Results_info";
+            public const string AssayProfileEditor_MaterialNumber_info = "AssayProfileEditor_MaterialNumber_info";
+            public const string AssayProfileEditor_ApsName_info = "AssayProfileEditor_ApsName_info";
         }
     }
 }
@@ -309,6 +393,20 @@ namespace Ident.AssayProfileEditor.Resources {
 
             private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayProfileEditor_UnsavedChanges_InAssayProfile;
 
+            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayProfileEditor_AssayLibrary_info;
+
+            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayProfileEditor_General_info;
+
+            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayProfileEditor_Additional_info;
+
+            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayProfileEditor_AssayLibraryOld_info;
+
+            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayProfileEditor_Results_info;
+
+            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayProfileEditor_MaterialNumber_info;
+
+            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayProfileEditor_ApsName_info;
+
             static MessageKeys()
             {
                 _AssayProfile_IsSampleSplitOverTubes_UpdateNotification = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Messages.ResourceManager, "AssayProfile_IsSampleSplitOverTubes_UpdateNotification", 810013);
@@ -325,6 +423,13 @@ namespace Ident.AssayProfileEditor.Resources {
                 _AssayProfileEditor_QIAsymphony_Worklist_msg = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Messages.ResourceManager, "AssayProfileEditor_QIAsymphony_Worklist_msg", 810012);
                 _AssayProfileEditor_QuantitativeAssay_msg = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Messages.ResourceManager, "AssayProfileEditor_QuantitativeAssay_msg", 810008);
                 _AssayProfileEditor_UnsavedChanges_InAssayProfile = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Messages.ResourceManager, "AssayProfileEditor_UnsavedChanges_InAssayProfile", 810000);
+                _AssayProfileEditor_AssayLibrary_info = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Messages.ResourceManager, "AssayProfileEditor_AssayLibrary_info", 810014);
+                _AssayProfileEditor_General_info = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Messages.ResourceManager, "AssayProfileEditor_General_info", 810015);
+                _AssayProfileEditor_Additional_info = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Messages.ResourceManager, "AssayProfileEditor_Additional_info", 810016);
+                _AssayProfileEditor_AssayLibraryOld_info = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Messages.ResourceManager, "AssayProfileEditor_AssayLibraryOld_info", 810017);
+                _AssayProfileEditor_Results_info = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Messages.ResourceManager, "AssayProfileEditor_Results_info", 810018);
+                _AssayProfileEditor_MaterialNumber_info = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Messages.ResourceManager, "AssayProfileEditor_MaterialNumber_info", 810019);
+                _AssayProfileEditor_ApsName_info = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Messages.ResourceManager, "AssayProfileEditor_ApsName_info", 810020);
             }
 
             /// <summary>
@@ -479,6 +584,82 @@ namespace Ident.AssayProfileEditor.Resources {
                 get
                 {
                     return _AssayProfileEditor_UnsavedChanges_InAssayProfile;
+                }
+            }
+            /// <summary>
+            ///  Looks up a localized string similar to Assay library information..
+            /// </summary>
+            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayProfileEditor_AssayLibrary_info
+            {
+                get
+                {
+                    return _AssayProfileEditor_AssayLibrary_info;
+                }
+            }
+
+            /// <summary>
+            ///  Looks up a localized string similar to General information..
+            /// </summary>
+            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayProfileEditor_General_info
+            {
+                get
+                {
+                    return _AssayProfileEditor_General_info;
+                }
+            }
+
+            /// <summary>
+            ///  Looks up a localized string similar to Additional information..
+            /// </summary>
+            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayProfileEditor_Additional_info
+            {
+                get
+                {
+                    return _AssayProfileEditor_Additional_info;
+                }
+            }
+
+            /// <summary>
+            ///  Looks up a localized string similar to Assay library information for quantitative assays..
+            /// </summary>
+            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayProfileEditor_AssayLibraryOld_info
+            {
+                get
+                {
+                    return _AssayProfileEditor_AssayLibraryOld_info;
+                }
+            }
+
+            /// <summary>
+            ///  Looks up a localized string similar to Results information..
+            /// </summary>
+            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayProfileEditor_Results_info
+            {
+                get
+                {
+                    return _AssayProfileEditor_Results_info;
+                }
+            }
+
+            /// <summary>
+            ///  Looks up a localized string similar to Material number information..
+            /// </summary>
+            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayProfileEditor_MaterialNumber_info
+            {
+                get
+                {
+                    return _AssayProfileEditor_MaterialNumber_info;
+                }
+            }
+
+            /// <summary>
+            ///  Looks up a localized string similar to Assay parameter set name information..
+            /// </summary>
+            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayProfileEditor_ApsName_info
+            {
+                get
+                {
+                    return _AssayProfileEditor_ApsName_info;
                 }
             }
         }

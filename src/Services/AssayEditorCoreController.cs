@@ -1,17 +1,12 @@
-using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Composite.Presentation.Events;
-using Microsoft.Practices.EnterpriseLibrary.Validation;
-using Microsoft.Practices.Unity;
+using Unity;
 using Microsoft.Practices.Unity.InterceptionExtension;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
-using System.Linq.Expressions;
-using Ident.AssayProfileEditor.Resources;
-using Ident.AssayProfileEditor.Resources.ErrorMessages;
+using static Ident.AssayProfileEditor.Resources.ErrorMessages;
 using Ident.Infrastructure.Exceptions;
-using Ident.Infrastructure.Events;
 using Ident.Infrastructure.Events.AssayProfileEditor;
 using Ident.Infrastructure.Interfaces;
 using Ident.Infrastructure.Interfaces.Plugins;
@@ -21,15 +16,14 @@ using Ident.ObjectModel.DataTypes;
 using Ident.ObjectModel.Instrument;
 using Ident.ObjectModel.Plugin;
 using Ident.ObjectModel.Profiles.Assay;
-using Ralsatra.ApplicationFramework.Foundation.Data;
-using Ralsatra.ApplicationFramework.Foundation.Exceptions;
-using Ralsatra.ApplicationFramework.Foundation.Events;
-using Ralsatra.ApplicationFramework.Foundation.Logging;
-using Ralsatra.ApplicationFramework.Foundation.Security;
-using Ralsatra.ApplicationFramework.Foundation.Services;
-using Ralsatra.ApplicationFramework.Internationalization;
-using Ralsatra.ApplicationFramework.Presentation;
-using Ralsatra.ApplicationFramework.Presentation.Events;
+using Qiagen.ApplicationFramework.Foundation.Data;
+using Qiagen.ApplicationFramework.Foundation.Exceptions;
+using Qiagen.ApplicationFramework.Foundation.Events;
+using Qiagen.ApplicationFramework.Foundation.Logging;
+using Qiagen.ApplicationFramework.Foundation.Security;
+using Qiagen.ApplicationFramework.Foundation.Services;
+using Qiagen.ApplicationFramework.Internationalization;
+using Qiagen.ApplicationFramework.Presentation.Events;
 
 namespace Ident.AssayProfileEditor.Services
 {
@@ -82,10 +76,10 @@ namespace Ident.AssayProfileEditor.Services
         /// Creates a new instance
         /// </summary>
         /// <param name="eventAggregator">object for an eventaggregator</param>
-        /// <param name="logger">The RALSATRA logging mechanism to be used for logging.</param>
+        /// <param name="logger">The Qiagen logging mechanism to be used for logging.</param>
         /// <param name="container">The <see cref="IUnityContainer"/> currently in use</param>
         /// <param name="opticalRepository">Optical configuration repository object.</param>
-        public AssayEditorCoreController(IEventAggregator eventAggregator, IRalsatraLoggerFacade logger, IUnityContainer container, IRotorTypeRepository rotorRepository, IOpticalConfigurationRepository opticalRepository)
+        public AssayEditorCoreController(IEventAggregator eventAggregator, IQiagenLoggerFacade logger, IUnityContainer container, IRotorTypeRepository rotorRepository, IOpticalConfigurationRepository opticalRepository)
             : base(eventAggregator, logger)
         {
             this.m_container = container;
@@ -169,7 +163,7 @@ namespace Ident.AssayProfileEditor.Services
             {
                 this.m_assayProfile.WorkflowType = WorkflowType.standard;
             }
-            this.m_assayProfile.Version = new RalsatraVersion();
+            this.m_assayProfile.Version = new QiagenVersion();
 
             // The plugin is resolved by the key built above, so PluginKey must be fully set before
             // this call.
@@ -307,8 +301,8 @@ namespace Ident.AssayProfileEditor.Services
         /// Loads the specified assay profile.
         /// </summary>
         /// <param name="filePath">The path of the profile to load.</param>
-        /// <exception cref="RalsatraException">
-        /// RalsatraException
+        /// <exception cref="QiagenException">
+        /// QiagenException
         /// </exception>
         [Tag("ServiceCall")]
         public void LoadAssayProfile(string filePath)
@@ -344,26 +338,26 @@ namespace Ident.AssayProfileEditor.Services
         /// Checks the assay profile for loading.
         /// </summary>
         /// <param name="assayProfileToCheck">The assay profile to check.</param>
-        /// <exception cref="Ralsatra.ApplicationFramework.Foundation.Exceptions.RalsatraException">RalsatraException</exception>
+        /// <exception cref="Qiagen.ApplicationFramework.Foundation.Exceptions.QiagenException">QiagenException</exception>
         [Tag("ServiceCall")]
         public void CheckAssayProfileForLoad(AssayProfile assayProfileToCheck)
         {
-            List<RalsatraMessageBase> errors = new List<RalsatraMessageBase>();
+            List<QiagenMessageBase> errors = new List<QiagenMessageBase>();
 
             // Both checks run, so all failures are reported together in one composite exception.
             if (!this.AreOpticalConfigurationsAvailable(assayProfileToCheck))
             {
-                errors.Add(new RalsatraMessage(MessageKeys.AssayEditorController_UnknownOpticalConfiguration));
+                errors.Add(new QiagenMessage(MessageKeys.AssayEditorController_UnknownOpticalConfiguration));
             }
 
             if (!this.RotorTypesAreKnownBySystem(assayProfileToCheck))
             {
-                errors.Add(new RalsatraMessage(MessageKeys.AssayProfileViewModel_Invalid_Rotor_Type_msg));
+                errors.Add(new QiagenMessage(MessageKeys.AssayProfileViewModel_Invalid_Rotor_Type_msg));
             }
 
             if (errors.Count > 0)
             {
-                throw new RalsatraException(new CompositeRalsatraMessage(errors));
+                throw new QiagenException(new CompositeQiagenMessage(errors));
             }
         }
 
@@ -553,7 +547,7 @@ namespace Ident.AssayProfileEditor.Services
         /// <param name="args"></param>
         private void OnSessionStateChanged(SessionStateChangedEventArgument args)
         {
-            if ((args.State == RalsatraSessionState.Terminated) || (args.State == RalsatraSessionState.Undefined))
+            if ((args.State == QiagenSessionState.Terminated) || (args.State == QiagenSessionState.Undefined))
             {
                 this.Reset();
             }

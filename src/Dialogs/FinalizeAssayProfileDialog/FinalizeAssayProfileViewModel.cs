@@ -1,7 +1,7 @@
 namespace Ident.AssayProfileEditor.Dialogs.FinalizeAssayProfileDialog
 {
   using Ident.Infrastructure.Interfaces;
-  using Microsoft.Practices.Unity;
+  using Unity;
   using Qiagen.ApplicationFramework.Foundation.Utility.Wrappers;
   using Qiagen.ApplicationFramework.Presentation.MVVM;
   using System.Windows;
@@ -68,9 +68,8 @@ namespace Ident.AssayProfileEditor.Dialogs.FinalizeAssayProfileDialog
         if (this.isAssayProfileFinal != value)
         {
           this.isAssayProfileFinal = value;
-          // Raises "IsFinal" rather than "IsAssayProfileFinal", so a reset made in code does not
-          // reach the TwoWay-bound checkbox through this notice.
-          this.OnPropertyChanged("IsFinal");
+          // The notice lets a reset made in code reach the TwoWay-bound checkbox.
+          this.OnPropertyChanged("IsAssayProfileFinal");
         }
       }
     }

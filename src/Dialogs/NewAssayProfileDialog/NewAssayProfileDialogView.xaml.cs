@@ -1,6 +1,5 @@
 namespace Ident.AssayProfileEditor.Dialogs.NewAssayProfileDialog
 {
-    using System.Windows.Controls;
 
     /// <summary>
     /// Represetns the View of the dialog to start the assay profiling

@@ -7,7 +7,7 @@ namespace Ident.AssayProfileEditor.Dialogs.NewAssayProfileDialog
     using System.Windows;
     using Ident.Infrastructure.Interfaces;
     using Ident.ObjectModel.Plugin;
-    using Microsoft.Practices.Unity;
+    using Unity;
     using Qiagen.ApplicationFramework.Foundation.Security;
     using Qiagen.ApplicationFramework.Foundation.Utility.Wrappers;
     using Qiagen.ApplicationFramework.Presentation.Commands;
@@ -96,9 +96,7 @@ namespace Ident.AssayProfileEditor.Dialogs.NewAssayProfileDialog
         if (this.selectedAssayProfileType != value)
         {
           this.selectedAssayProfileType = value;
-          // Raises "SelectedName" rather than this property's name, so a binding on
-          // SelectedAssayProfileType gets no change notice from this setter.
-          this.OnPropertyChanged("SelectedName");
+          this.OnPropertyChanged("SelectedAssayProfileType");
           // OK is only enabled while a type is selected, so CanExecute has to be re-queried
           // whenever the selection changes.
           this.ReevaluateCommandsCanExecute();

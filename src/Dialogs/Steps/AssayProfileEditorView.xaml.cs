@@ -1,32 +1,14 @@
-using Ident.General.Themes.BaseControls;
-using Ident.Infrastructure;
-using Ident.Infrastructure.ApplicationStartup;
-using Ident.Infrastructure.Help;
-using Ident.Infrastructure.Interfaces;
-using Ident.Infrastructure.Utils;
-using Ident.ObjectModel.Profiles.Assay;
 using Qiagen.ApplicationFramework.Foundation.Security;
-using Qiagen.ApplicationFramework.Internationalization;
-using Qiagen.ApplicationFramework.Logging;
 using Qiagen.ApplicationFramework.Presentation.MVVM;
-using Qiagen.Theme.Controls;
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Controls.Primitives;
-using System.Windows.Ink;
 using System.Windows.Input;
-using System.Windows.Media.Animation;
 using Xceed.Wpf.Controls;
-using Xceed.Wpf.DataGrid;
-using Microsoft.Practices.Unity;
-using Ident.ObjectModel.Profiles.Common;
+using Unity;
 using System.Windows.Threading;
-using Ident.General;
 using System.Text.RegularExpressions;
-using Helper = Ident.Infrastructure.Help.HelpFileConfiguration;
 
 namespace Ident.AssayProfileEditor.Dialogs.Steps
 {

@@ -4,13 +4,11 @@ using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Globalization;
 using System.Linq;
-using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows;
 
 using Ident.AssayProfileEditor.Events;
 using Ident.AssayProfileEditor.Resources;
-using Ident.Infrastructure;
 using Ident.Infrastructure.Events.AssayProfileEditor;
 using Ident.Infrastructure.Interfaces;
 using Ident.Infrastructure.Interfaces.Plugins;
@@ -18,13 +16,10 @@ using Ident.Infrastructure.TransferObjects;
 using Ident.ObjectModel.DataTypes;
 using Ident.ObjectModel.Plugin;
 using Ident.ObjectModel.Profiles.Assay;
-using Ident.ObjectModel.Profiles.Observers;
-using Ident.ObjectModel.Services;
 
-using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Composite.Presentation.Events;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
-using Microsoft.Practices.Unity;
+using Unity;
 
 using Qiagen.ApplicationFramework.Foundation.Events;
 using Qiagen.ApplicationFramework.Foundation.Exceptions;
@@ -38,9 +33,7 @@ using Qiagen.ApplicationFramework.Presentation.Dialogs;
 using Qiagen.ApplicationFramework.Presentation.Dialogs.Files;
 using Qiagen.ApplicationFramework.Presentation.Dialogs.Wizard;
 using Qiagen.ApplicationFramework.Presentation.Events;
-using Qiagen.ApplicationFramework.Presentation.MVVM;
 using Qiagen.ApplicationFramework.Internationalization;
-using Qiagen.Theme.Utility;
 
 namespace Ident.AssayProfileEditor.Dialogs.Steps
 {
@@ -98,6 +91,32 @@ namespace Ident.AssayProfileEditor.Dialogs.Steps
         private ISessionController _iSessionController;
         private IPluginManager _pluginManager;
         private QiagenVersion _applicationVersion;
+
+        #endregion
+
+        #region Constructor
+        /// <summary>
+        /// Creates the page with its commands, message list and info items. No profile exists yet,
+        /// so the page stays disabled until one is created or loaded.
+        /// </summary>
+        public AssayProfileViewModel(IUnityContainer container, IEventAggregator eventAggregator)
+            : base(container)
+        {
+            EventAggregator = eventAggregator;
+            _qiagenObservableCollection = new QiagenObservableCollection<MessageItem>();
+            _iObjectNameValidationService = container.Resolve<Qiagen.ApplicationFramework.Presentation.Services.ObjectNameValidation.IObjectNameValidationService>();
+            _pluginManager = container.Resolve<IPluginManager>();
+            _applicationVersion = QiagenVersion.Parse(ThisAssembly.InformationalVersion);
+            _messageItemAssayLibraryInfo = new MessageItem(MessageSeverity.Information, new QiagenMessage(Messages.MessageKeys.AssayProfileEditor_AssayLibrary_info));
+            _messageItemGeneralInfo = new MessageItem(MessageSeverity.Information, new QiagenMessage(Messages.MessageKeys.AssayProfileEditor_General_info));
+            _messageItemAdditionalInfo = new MessageItem(MessageSeverity.Information, new QiagenMessage(Messages.MessageKeys.AssayProfileEditor_Additional_info));
+            _infotiAssayLibraryOld = new MessageItem(MessageSeverity.Information, new QiagenMessage(Messages.MessageKeys.AssayProfileEditor_AssayLibraryOld_info));
+            _infoBoxResults = new MessageItem(MessageSeverity.Information, new QiagenMessage(Messages.MessageKeys.AssayProfileEditor_Results_info));
+            _messageItemMaterialNumberInfo = new MessageItem(MessageSeverity.Information, new QiagenMessage(Messages.MessageKeys.AssayProfileEditor_MaterialNumber_info));
+            _messageItemApsNameInfo = new MessageItem(MessageSeverity.Information, new QiagenMessage(Messages.MessageKeys.AssayProfileEditor_ApsName_info));
+            CreateLocalCommands();
+            DisplayName = Labels.StepGeneral_Headline_lbl;
+        }
 
         #endregion
         /// <summary>
@@ -336,7 +355,7 @@ namespace Ident.AssayProfileEditor.Dialogs.Steps
         #region Initializers
         public void Initialize()
         {
-            _assayEditorCoreController.Initialize();
+            AssayEditorCoreController.Initialize();
         }
 
         #endregion

@@ -11,7 +11,7 @@ namespace Qiagen.ApplicationFramework.Foundation.Events
 
     public class EmptyEventArgument : EventArgs
     {
-        public static readonly EmptyEventArgument Empty = new EmptyEventArgument();
+        public static new readonly EmptyEventArgument Empty = new EmptyEventArgument();
     }
 }
 
