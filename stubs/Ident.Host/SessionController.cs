@@ -1,4 +1,4 @@
-// Stand-in for the host's session controller: the session starts active, in the mode and with exactly the permissions its creator gives.
+// Stand-in for the host's session controller: the session is in the mode and with exactly the permissions its creator gives.
 using System.Collections.Generic;
 using Microsoft.Practices.Composite.Presentation.Events;
 using Qiagen.ApplicationFramework.Foundation.Security;
@@ -19,17 +19,14 @@ namespace Ident.Host
 
         public ISession CurrentSession { get; }
 
-        public QiagenSessionState State { get; private set; } = QiagenSessionState.Active;
-
         public bool CurrentUserHasPermission(string permission)
         {
             return permissions.Contains(permission);
         }
 
-        /// <summary>Sets the session state and publishes SessionStateChangedEvent with it.</summary>
+        /// <summary>Publishes SessionStateChangedEvent with the new state.</summary>
         public void ChangeSessionState(QiagenSessionState state)
         {
-            State = state;
             eventAggregator.GetEvent<SessionStateChangedEvent>().Publish(new SessionStateChangedEventArgument(state));
         }
 

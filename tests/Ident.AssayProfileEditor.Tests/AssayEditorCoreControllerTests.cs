@@ -181,7 +181,7 @@ namespace Ident.AssayProfileEditor.Tests
             Controller.UpdateAssayProfileAdministratorTO(new AssayProfileAdministrativeTO { AssayProfileFullName = "Changed" });
             Assert.Equal(new[] { Labels.AssayProfileEditor_UnsavedChangesDialog_Title }, CheckPersistence(eventAggregator));
 
-            eventAggregator.GetEvent<SessionStateChangedEvent>().Publish(new SessionStateChangedEventArgument(state));
+            ((SessionController)container.Resolve<ISessionController>()).ChangeSessionState(state);
 
             Assert.Equal(stillAsked, CheckPersistence(eventAggregator).Any());
         }

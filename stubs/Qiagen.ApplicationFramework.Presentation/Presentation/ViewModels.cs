@@ -97,17 +97,14 @@ namespace Qiagen.ApplicationFramework.Presentation.MVVM
             OnPrepare();
         }
 
-        /// <summary>Shows the view in its region, then runs OnActivate.</summary>
+        /// <summary>Shows the view (nothing where there is none) in its region, then runs OnActivate.</summary>
         public void Activate()
         {
             if (!CanActivate)
             {
                 return;
             }
-            if (region != null && View != null)
-            {
-                region.Show(View);
-            }
+            region?.Show(View);
             IsActive = true;
             OnActivate();
         }
