@@ -115,23 +115,27 @@ namespace Ident.AssayProfileEditor.Tests
             File.Delete(path);
         }
 
-        [Fact]
-        public void LoadAssayProfile_RebindsToAnInstalledPluginOfTheSameMajorMinorWithEqualOrHigherMaintenance()
+        [Theory]
+        [InlineData("1.2.5")]
+        [InlineData("1.2.3")]
+        public void LoadAssayProfile_RebindsToAnInstalledPluginOfTheSameMajorMinorWithEqualOrHigherMaintenance(string matchingVersion)
         {
             ApplicationMode mode = ApplicationModes.UserDefinedTest;
             container.RegisterInstance<IPluginManager>(new PluginManager(new[]
             {
-                new SamplePluginModule(mode, QiagenVersion.Parse("1.2.5")),
+                new SamplePluginModule(mode, QiagenVersion.Parse(matchingVersion)),
                 new SamplePluginModule(mode, QiagenVersion.Parse("1.2.2")),
                 new SamplePluginModule(mode, QiagenVersion.Parse("1.3.0")),
                 new SamplePluginModule(ApplicationModes.Closed, QiagenVersion.Parse("1.2.9"))
             }));
-            string path = WriteProfile(new PluginKey { Name = "Sample", Version = QiagenVersion.Parse("1.2.3"), ApplicationMode = mode });
+            string path = WriteProfile(new PluginKey { Name = "Sample", Version = QiagenVersion.Parse("1.2.3"), ApplicationMode = mode, PublicToken = "file" });
 
             Controller.LoadAssayProfile(path);
 
-            Assert.Equal(QiagenVersion.Parse("1.2.5"), Controller.EditedAssayProfile.PluginKey.Version);
-            Assert.Equal(mode, Controller.EditedAssayProfile.PluginKey.ApplicationMode);
+            PluginKey bound = Controller.EditedAssayProfile.PluginKey;
+            Assert.Equal(QiagenVersion.Parse(matchingVersion), bound.Version);
+            Assert.Equal(mode, bound.ApplicationMode);
+            Assert.Equal(SystemConstantsService.PublicToken, bound.PublicToken);
             Assert.Equal("Loaded", Controller.EditedAssayProfile.Name);
             File.Delete(path);
         }
