@@ -1,5 +1,4 @@
 // Stand-in for the host's transfer object of an assay profile's administrative data; the computed concentration factor is sample input volume / eluate volume.
-using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
@@ -12,7 +11,7 @@ namespace Ident.Infrastructure.TransferObjects
 {
     public class AssayProfileAdministrativeTO : INotifyPropertyChanged, IDataErrorInfo
     {
-        private readonly Dictionary<object, ValidationResults> externalResults = new Dictionary<object, ValidationResults>();
+        private readonly ExternalValidationResults externalResults = new ExternalValidationResults();
         private string assayTypeName;
         private QiagenVersion assayTypeVersion;
         private string comment;
@@ -150,9 +149,9 @@ namespace Ident.Infrastructure.TransferObjects
         public QiagenObservableCollection<AssayKitMaterialNumber> AllowedKitMaterialNumbers { get; }
 
         /// <summary>The texts of the results that belong to no property.</summary>
-        public string Error => JoinTexts(null);
+        public string Error => ExternalValidationResults.JoinTexts(Validate(), null);
 
-        public string this[string columnName] => JoinTexts(columnName);
+        public string this[string columnName] => ExternalValidationResults.JoinTexts(Validate(), columnName);
 
         /// <summary>The results of every assay parameter set name, then all external results.</summary>
         public ValidationResults Validate()
@@ -162,10 +161,7 @@ namespace Ident.Infrastructure.TransferObjects
             {
                 results.AddAllResults(name.Validate());
             }
-            foreach (ValidationResults external in externalResults.Values)
-            {
-                results.AddAllResults(external);
-            }
+            externalResults.AddTo(results);
             return results;
         }
 
@@ -181,25 +177,7 @@ namespace Ident.Infrastructure.TransferObjects
         /// </summary>
         public void SetExternalValidationResult(object source, ValidationResults results)
         {
-            var changedKeys = new List<string>();
-            if (source == null)
-            {
-                changedKeys.AddRange(externalResults.Values.SelectMany(removed => removed).Select(result => result.Key));
-                externalResults.Clear();
-            }
-            else
-            {
-                if (externalResults.TryGetValue(source, out ValidationResults removed))
-                {
-                    changedKeys.AddRange(removed.Select(result => result.Key));
-                    externalResults.Remove(source);
-                }
-                if (results != null)
-                {
-                    externalResults.Add(source, results);
-                    changedKeys.AddRange(results.Select(result => result.Key));
-                }
-            }
+            IList<string> changedKeys = externalResults.Set(source, results);
             foreach (string key in changedKeys.Where(key => !string.IsNullOrEmpty(key)).Distinct())
             {
                 OnPropertyChanged(key);
@@ -237,14 +215,6 @@ namespace Ident.Infrastructure.TransferObjects
             clone.AssayParameterSetNames.AddRange(AssayParameterSetNames.Select(item => new AssayParameterSetName { Name = item.Name }));
             clone.AllowedKitMaterialNumbers.AddRange(AllowedKitMaterialNumbers.Select(item => new AssayKitMaterialNumber { MaterialNumber = item.MaterialNumber }));
             return clone;
-        }
-
-        private string JoinTexts(string key)
-        {
-            IEnumerable<string> texts = Validate()
-                .Where(result => string.IsNullOrEmpty(key) ? string.IsNullOrEmpty(result.Key) : result.Key == key)
-                .Select(result => result.Message?.ToString());
-            return string.Join(Environment.NewLine, texts);
         }
 
         private bool SetValue<T>(ref T field, T value, string propertyName)

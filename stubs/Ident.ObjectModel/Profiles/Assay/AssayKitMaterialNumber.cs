@@ -1,15 +1,12 @@
 // Stand-in for the object model's kit material number; it has no rules of its own, so Validate returns the results other objects set on it.
-using System;
-using System.Collections.Generic;
 using System.ComponentModel;
-using System.Linq;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
 
 namespace Ident.ObjectModel.Profiles.Assay
 {
     public class AssayKitMaterialNumber : INotifyPropertyChanged, IDataErrorInfo
     {
-        private readonly Dictionary<object, ValidationResults> externalResults = new Dictionary<object, ValidationResults>();
+        private readonly ExternalValidationResults externalResults = new ExternalValidationResults();
         private string materialNumber;
 
         public event PropertyChangedEventHandler PropertyChanged;
@@ -28,17 +25,14 @@ namespace Ident.ObjectModel.Profiles.Assay
         }
 
         /// <summary>The texts of the results that belong to no property.</summary>
-        public string Error => JoinTexts(null);
+        public string Error => ExternalValidationResults.JoinTexts(Validate(), null);
 
-        public string this[string columnName] => JoinTexts(columnName);
+        public string this[string columnName] => ExternalValidationResults.JoinTexts(Validate(), columnName);
 
         public ValidationResults Validate()
         {
             var results = new ValidationResults();
-            foreach (ValidationResults external in externalResults.Values)
-            {
-                results.AddAllResults(external);
-            }
+            externalResults.AddTo(results);
             return results;
         }
 
@@ -48,27 +42,8 @@ namespace Ident.ObjectModel.Profiles.Assay
         /// </summary>
         public void SetExternalValidationResult(object source, ValidationResults results)
         {
-            if (source == null)
-            {
-                externalResults.Clear();
-            }
-            else if (results == null)
-            {
-                externalResults.Remove(source);
-            }
-            else
-            {
-                externalResults[source] = results;
-            }
+            externalResults.Set(source, results);
             OnPropertyChanged("MaterialNumber");
-        }
-
-        private string JoinTexts(string key)
-        {
-            IEnumerable<string> texts = Validate()
-                .Where(result => string.IsNullOrEmpty(key) ? string.IsNullOrEmpty(result.Key) : result.Key == key)
-                .Select(result => result.Message?.ToString());
-            return string.Join(Environment.NewLine, texts);
         }
 
         private void OnPropertyChanged(string propertyName)
