@@ -1,4 +1,4 @@
-// Starts the assay profile editor as its host application does: host services, the module, and its workspace in a window.
+// Starts the assay profile editor as its host application does: host services, the module, its workspace in a window, and the check for unsaved changes and the session's end on close.
 using System;
 using System.Reflection;
 using System.Windows;
@@ -6,9 +6,11 @@ using System.Windows.Controls;
 using Ident.AssayProfileEditor.Dialogs;
 using Ident.Host;
 using Ident.ObjectModel.User;
+using Microsoft.Practices.Composite.Presentation.Events;
 using Microsoft.Practices.Composite.Presentation.Regions;
 using Microsoft.Practices.Composite.Regions;
 using Qiagen.ApplicationFramework.Foundation.Security;
+using Qiagen.ApplicationFramework.Presentation.Events;
 using Unity;
 
 namespace Ident.AssayProfileEditor.Example
@@ -32,6 +34,17 @@ namespace Ident.AssayProfileEditor.Example
             RegionHost.RegisterRegions(window, regionManager);
             viewModel.Prepare(regionManager, "Shell");
             viewModel.Activate();
+
+            // Before the window closes, every part with unsaved work names a dialog; the user may keep the window open.
+            window.Closing += (sender, e) =>
+            {
+                var check = new PersistenceCheckEventArgs();
+                container.Resolve<IEventAggregator>().GetEvent<PersistenceCheckEvent>().Publish(check);
+                e.Cancel = check.DialogTitles.Count > 0 && MessageBox.Show(
+                    window, string.Join(Environment.NewLine, check.DialogTitles) + Environment.NewLine + Environment.NewLine + "Close without saving?",
+                    window.Title, MessageBoxButton.YesNo, MessageBoxImage.Warning) == MessageBoxResult.No;
+            };
+            window.Closed += (sender, e) => ((SessionController)container.Resolve<ISessionController>()).ChangeSessionState(QiagenSessionState.Terminated);
             new Application().Run(window);
         }
     }
