@@ -1,4 +1,4 @@
-// Stand-in for an installed assay plugin: one sample module whose services are created once per module, on first request; an upgrade only replaces the profile's plugin key and keeps the original file's application version.
+// Stand-in for an installed assay plugin: one sample module whose services are created once per module, on first request; an upgrade replaces the profile's plugin key and writes it as every save does, with the running application's version.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -22,7 +22,7 @@ namespace Ident.Host
         private readonly Dictionary<Type, object> services = new Dictionary<Type, object>();
 
         /// <summary>The factories are kept as delegates, so no WPF type is loaded before the tester view model is asked for.</summary>
-        public SamplePluginModule(ApplicationMode mode, QiagenVersion version)
+        public SamplePluginModule(ApplicationMode mode, QiagenVersion version, IXmlSerializationService serialization)
         {
             PluginKey = new PluginKey { Name = "Sample", Version = version, ApplicationMode = mode, PublicToken = SystemConstantsService.PublicToken };
             // The plugin's own container, which its view models are built with.
@@ -33,7 +33,7 @@ namespace Ident.Host
                 { typeof(IPluginAssayEditorController), () => new SampleAssayEditorController(new SamplePageViewModel(container)) },
                 { typeof(IPluginDataCreatorService), () => new SampleDataCreatorService(PluginKey) },
                 { typeof(IPluginParameterService), () => new SampleParameterService() },
-                { typeof(IPluginVersionUpgradeService), () => new SampleVersionUpgradeService(PluginKey) },
+                { typeof(IPluginVersionUpgradeService), () => new SampleVersionUpgradeService(PluginKey, serialization) },
                 { typeof(IPluginAssayProfileTesterController), () => testerController },
                 { typeof(IPluginAssayProfileTesterViewModel), () => new SampleAssayProfileTesterViewModel(container, testerController) }
             };
@@ -117,10 +117,12 @@ namespace Ident.Host
     public class SampleVersionUpgradeService : IPluginVersionUpgradeService
     {
         private readonly PluginKey pluginKey;
+        private readonly IXmlSerializationService serialization;
 
-        public SampleVersionUpgradeService(PluginKey pluginKey)
+        public SampleVersionUpgradeService(PluginKey pluginKey, IXmlSerializationService serialization)
         {
             this.pluginKey = pluginKey;
+            this.serialization = serialization;
         }
 
         /// <summary>True when the file's plugin has the current key's name and mode and a lower version.</summary>
@@ -132,11 +134,9 @@ namespace Ident.Host
                 && VersionTuple(filePluginKey.Version).CompareTo(VersionTuple(currentPluginKey.Version)) < 0;
         }
 
-        /// <summary>Writes the profile with this plugin's key to "&lt;name&gt;_&lt;plugin version&gt;&lt;extension&gt;" beside the original.</summary>
+        /// <summary>Writes the profile with this plugin's key to "&lt;name&gt;_&lt;plugin version&gt;&lt;extension&gt;" beside the original, stamped with the running application's version.</summary>
         public string LoadAndUpgradeAssayProfile(string path)
         {
-            string applicationVersion = new AssayProfileXmlService().ReadAdministrationInfo(path).ApplicationVersion;
-            var serialization = new XmlSerializationService(applicationVersion);
             AssayProfile profile = serialization.Deserialize<AssayProfile>(path);
             profile.PluginKey = pluginKey;
             string upgradedPath = Path.Combine(
