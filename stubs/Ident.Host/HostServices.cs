@@ -30,9 +30,8 @@ namespace Ident.Host
             container.RegisterInstance<IEventAggregator>(eventAggregator);
             container.RegisterInstance<IQiagenLoggerFacade>(new TraceLogger());
             container.RegisterInstance<ISessionController>(new SessionController(eventAggregator, mode, permissions));
-            var serialization = new XmlSerializationService(applicationVersion);
-            container.RegisterInstance<IPluginManager>(new PluginManager(new IPluginModule[] { new SamplePluginModule(mode, QiagenVersion.Parse("1.2.3"), serialization) }));
-            container.RegisterInstance<IXmlSerializationService>(serialization);
+            container.RegisterInstance<IPluginManager>(new PluginManager(new IPluginModule[] { new SamplePluginModule(mode, QiagenVersion.Parse("1.2.3"), container) }));
+            container.RegisterInstance<IXmlSerializationService>(new XmlSerializationService(applicationVersion));
             container.RegisterInstance<IAssayProfileXmlService>(new AssayProfileXmlService());
             container.RegisterInstance<IRotorTypeRepository>(rotorTypes);
             container.RegisterInstance<IMasterDataService>(new MasterDataService(rotorTypes));

@@ -1,9 +1,10 @@
-// Stand-in for an assay plugin's profile tester: a non-modal window telling that the profile is being tested, open while the view model is active.
-using System;
-using System.Windows;
-using System.Windows.Controls;
+// Stand-in for an assay plugin's profile tester: shown full screen in the development workspace until its Close command.
+using Ident.Infrastructure.Environments;
+using Ident.Infrastructure.Events;
 using Ident.Infrastructure.Interfaces.Plugins;
+using Microsoft.Practices.Composite.Presentation.Events;
 using Microsoft.Practices.Composite.Regions;
+using Qiagen.ApplicationFramework.Presentation.Commands;
 using Qiagen.ApplicationFramework.Presentation.MVVM;
 using Unity;
 
@@ -12,17 +13,21 @@ namespace Ident.Host
     public class SampleAssayProfileTesterViewModel : ViewModelBase, IPluginAssayProfileTesterViewModel
     {
         private readonly SampleAssayProfileTesterController controller;
-        private Window window;
 
         public SampleAssayProfileTesterViewModel(IUnityContainer container, SampleAssayProfileTesterController controller)
             : base(container)
         {
             this.controller = controller;
+            CloseCommand = new QiagenCommand(this, OnCloseCommand, argument => true);
         }
 
         public IRegionManager RegionManager { get; private set; }
 
         public string WindowTitle { get; private set; }
+
+        public string ValidityText => "The assay profile is being tested. The editor's pages are " + (controller.IsAssayProfileEditorValid ? "valid" : "not valid") + ".";
+
+        public QiagenCommand CloseCommand { get; }
 
         public void Initialize(IRegionManager regionManager, string windowTitle)
         {
@@ -30,68 +35,25 @@ namespace Ident.Host
             WindowTitle = windowTitle;
         }
 
-        /// <summary>Closes a window still open from an earlier run, then opens a new one and returns.</summary>
+        /// <summary>Asks the development workspace to show the tester full screen, and returns.</summary>
         public void ShowDialog()
         {
-            Deactivate();
-            if (!IsPrepared)
-            {
-                Prepare(null, null);
-            }
-            Activate();
+            Container.Resolve<IEventAggregator>().GetEvent<OpenFullScreenViewModelEvent>().Publish(
+                new OpenFullScreenViewModelArguments { ViewModel = this, Environment = Environmental.Development });
         }
 
+        /// <summary>The view, kept from an earlier run, shows this run's title and validity.</summary>
         protected override void OnActivate()
         {
             base.OnActivate();
-            string validity = controller.IsAssayProfileEditorValid ? "valid" : "not valid";
-            window = new Window
-            {
-                Title = WindowTitle,
-                SizeToContent = SizeToContent.WidthAndHeight,
-                Content = new TextBlock
-                {
-                    Margin = new Thickness(16),
-                    Text = "The assay profile is being tested. The editor's pages are " + validity + "."
-                }
-            };
-            window.Closed += OnWindowClosed;
-            window.Show();
+            OnPropertyChanged("WindowTitle");
+            OnPropertyChanged("ValidityText");
         }
 
-        protected override void OnDeactivate()
+        private void OnCloseCommand(EmptyCommandArgument argument)
         {
-            CloseWindow();
-            base.OnDeactivate();
-        }
-
-        protected override void OnRelease()
-        {
-            CloseWindow();
-            base.OnRelease();
-        }
-
-        protected override void OnDispose()
-        {
-            CloseWindow();
-            base.OnDispose();
-        }
-
-        private void CloseWindow()
-        {
-            Window closing = window;
-            window = null;
-            closing?.Close();
-        }
-
-        /// <summary>A window closed by the user ends the active state.</summary>
-        private void OnWindowClosed(object sender, EventArgs e)
-        {
-            if (window != null)
-            {
-                window = null;
-                Deactivate();
-            }
+            Container.Resolve<IEventAggregator>().GetEvent<CloseFullScreenViewModelEvent>().Publish(
+                new CloseFullScreenViewModelArguments { Environment = Environmental.Development });
         }
     }
 }

@@ -12,6 +12,7 @@ using Ident.ObjectModel.Profiles.Assay;
 using Qiagen.ApplicationFramework.Foundation.Security;
 using Qiagen.ApplicationFramework.Presentation.Dialogs.Wizard;
 using Qiagen.ApplicationFramework.Presentation.MVVM;
+using Qiagen.ApplicationFramework.Presentation.Utility;
 using Unity;
 
 namespace Ident.Host
@@ -22,20 +23,24 @@ namespace Ident.Host
         private readonly Dictionary<Type, object> services = new Dictionary<Type, object>();
 
         /// <summary>The factories are kept as delegates, so no WPF type is loaded before the tester view model is asked for.</summary>
-        public SamplePluginModule(ApplicationMode mode, QiagenVersion version, IXmlSerializationService serialization)
+        public SamplePluginModule(ApplicationMode mode, QiagenVersion version, IUnityContainer hostContainer)
         {
             PluginKey = new PluginKey { Name = "Sample", Version = version, ApplicationMode = mode, PublicToken = SystemConstantsService.PublicToken };
-            // The plugin's own container, which its view models are built with.
-            var container = new UnityContainer();
+            // The plugin's own container, which its view models are built with; it reaches the host's services.
+            IUnityContainer container = hostContainer.CreateChildContainer();
             var testerController = new SampleAssayProfileTesterController();
             factories = new Dictionary<Type, Func<object>>
             {
                 { typeof(IPluginAssayEditorController), () => new SampleAssayEditorController(new SamplePageViewModel(container)) },
                 { typeof(IPluginDataCreatorService), () => new SampleDataCreatorService(PluginKey) },
                 { typeof(IPluginParameterService), () => new SampleParameterService() },
-                { typeof(IPluginVersionUpgradeService), () => new SampleVersionUpgradeService(PluginKey, serialization) },
+                { typeof(IPluginVersionUpgradeService), () => new SampleVersionUpgradeService(PluginKey, container.Resolve<IXmlSerializationService>()) },
                 { typeof(IPluginAssayProfileTesterController), () => testerController },
-                { typeof(IPluginAssayProfileTesterViewModel), () => new SampleAssayProfileTesterViewModel(container, testerController) }
+                { typeof(IPluginAssayProfileTesterViewModel), () =>
+                    {
+                        container.InjectAssociatedViewType<SampleAssayProfileTesterViewModel, SampleAssayProfileTesterView>();
+                        return new SampleAssayProfileTesterViewModel(container, testerController);
+                    } }
             };
         }
 
@@ -154,7 +159,7 @@ namespace Ident.Host
 
     public class SampleAssayProfileTesterController : IPluginAssayProfileTesterController
     {
-        /// <summary>Whether the editor's pages were valid when the test started; the tester window shows it.</summary>
+        /// <summary>Whether the editor's pages were valid when the test started; the tester shows it.</summary>
         public bool IsAssayProfileEditorValid { get; set; }
     }
 }

@@ -53,6 +53,14 @@ namespace Microsoft.Practices.Composite.Presentation.Regions
             {
                 host.Content = view;
             }
+
+            public void Remove(object view)
+            {
+                if (host.Content == view)
+                {
+                    host.Content = null;
+                }
+            }
         }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for Prism CAL v2's regions (Microsoft.Practices.Composite.Regions): named regions that show one view at a time.
+// Stand-in for Prism CAL v2's regions (Microsoft.Practices.Composite.Regions): named regions that show one view at a time until it is removed.
 using System.Collections.Generic;
 
 namespace Microsoft.Practices.Composite.Regions
@@ -8,6 +8,9 @@ namespace Microsoft.Practices.Composite.Regions
         string Name { get; }
 
         void Show(object view);
+
+        /// <summary>Shows nothing where the region still shows that view.</summary>
+        void Remove(object view);
     }
 
     public interface IRegionManager

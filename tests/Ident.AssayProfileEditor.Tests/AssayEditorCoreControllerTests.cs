@@ -121,13 +121,12 @@ namespace Ident.AssayProfileEditor.Tests
         public void LoadAssayProfile_RebindsToAnInstalledPluginOfTheSameMajorMinorWithEqualOrHigherMaintenance(string matchingVersion)
         {
             ApplicationMode mode = ApplicationModes.UserDefinedTest;
-            var serialization = container.Resolve<IXmlSerializationService>();
             container.RegisterInstance<IPluginManager>(new PluginManager(new[]
             {
-                new SamplePluginModule(mode, QiagenVersion.Parse(matchingVersion), serialization),
-                new SamplePluginModule(mode, QiagenVersion.Parse("1.2.2"), serialization),
-                new SamplePluginModule(mode, QiagenVersion.Parse("1.3.0"), serialization),
-                new SamplePluginModule(ApplicationModes.Closed, QiagenVersion.Parse("1.2.9"), serialization)
+                new SamplePluginModule(mode, QiagenVersion.Parse(matchingVersion), container),
+                new SamplePluginModule(mode, QiagenVersion.Parse("1.2.2"), container),
+                new SamplePluginModule(mode, QiagenVersion.Parse("1.3.0"), container),
+                new SamplePluginModule(ApplicationModes.Closed, QiagenVersion.Parse("1.2.9"), container)
             }));
             string path = WriteProfile(new PluginKey { Name = "Sample", Version = QiagenVersion.Parse("1.2.3"), ApplicationMode = mode, PublicToken = "file" });
 

@@ -46,7 +46,7 @@ namespace Ident.Infrastructure.Interfaces.Plugins
     {
         void Initialize(IRegionManager regionManager, string windowTitle);
 
-        /// <summary>Opens the tester window and returns at once.</summary>
+        /// <summary>Opens the tester and returns at once.</summary>
         void ShowDialog();
     }
 

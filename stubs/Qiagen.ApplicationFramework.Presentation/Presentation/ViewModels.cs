@@ -119,6 +119,7 @@ namespace Qiagen.ApplicationFramework.Presentation.MVVM
             IsActive = false;
         }
 
+        /// <summary>Runs OnRelease, then takes the view out of its region where the region still shows it.</summary>
         public void Release()
         {
             if (!CanRelease)
@@ -126,6 +127,7 @@ namespace Qiagen.ApplicationFramework.Presentation.MVVM
                 return;
             }
             OnRelease();
+            region?.Remove(View);
             IsPrepared = false;
         }
 
