@@ -509,12 +509,11 @@ namespace Ident.AssayProfileEditor.Dialogs.Steps
                     PublishQuantitativeUpdateEvent();
                 }
             }
-            // The early return means a concentration factor change is neither revalidated here nor
-            // copied to the controller.
+            // A concentration factor change goes on, like every other change, to the validation and
+            // the controller update.
             if (e.PropertyName == PropertyHelper.GetPropertyName<AssayProfileAdministrativeTO>(_ => _.IsConcentrationFactorDefined))
             {
                 SetConcentrationFactor();
-                return;
             }
             if (e.PropertyName == PropertyHelper.GetPropertyName<AssayProfileAdministrativeTO>(_ => _.IsQIAsymphonySpasUsedUpfront))
             {
