@@ -446,16 +446,16 @@ namespace Ident.AssayProfileEditor.Services
             AssayProfile pluginAssayProfile = this.PluginManager.Resolve<IPluginAssayEditorController>(this.m_editedAssayProfile.PluginKey).GetPluginAssayProfileForSave;
             AssayProfile profileToSave = this.MergePluginAssayProfileWithCoreAssayProfile(pluginAssayProfile);
 
-            // The plugin is notified before the file is written. If serialization fails
-            // afterwards, the notification and the saved-event have already gone out, and the
-            // baseline is not updated.
+            // The creation date is stamped on every save with the local time.
+            profileToSave.CreationDate = DateTime.Now;
+            this.m_container.Resolve<IXmlSerializationService>().Serialize(profileToSave, filePath);
+
+            // The plugin is notified once the file is written. If serialization fails, neither the
+            // notification nor the saved-event goes out, and the baseline is not updated.
             this.PluginManager.Resolve<IPluginParameterService>(pluginAssayProfile.PluginKey).OnAssayProfileDeclaredFinal(pluginAssayProfile);
 
             // Publish an Event to notify others (e.g. the TestValidator) that they should start working on the profile
             this.m_eventAggregator.GetEvent<AssayProfileSavedEvent>().Publish(EmptyEventArgument.Empty);
-            // The creation date is stamped on every save with the local time.
-            profileToSave.CreationDate = DateTime.Now;
-            this.m_container.Resolve<IXmlSerializationService>().Serialize(profileToSave, filePath);
             // The saved profile becomes the new baseline, so right after the save no unsaved
             // changes are reported. The plugin is reset to a clone of that baseline.
             this.m_assayProfile = profileToSave.DeepClone();

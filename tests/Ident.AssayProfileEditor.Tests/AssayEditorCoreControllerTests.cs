@@ -90,14 +90,20 @@ namespace Ident.AssayProfileEditor.Tests
             Controller.CreateAssayProfile(key);
             Controller.UpdateAssayProfileAdministratorTO(new AssayProfileAdministrativeTO { AssayProfileFullName = "Saved" });
             int published = 0;
-            container.Resolve<IEventAggregator>().GetEvent<AssayProfileSavedEvent>().Subscribe(_ => published++);
             string path = TestHost.TempFile();
+            string nameInFileWhenPublished = null;
+            container.Resolve<IEventAggregator>().GetEvent<AssayProfileSavedEvent>().Subscribe(_ =>
+            {
+                published++;
+                nameInFileWhenPublished = File.Exists(path) ? container.Resolve<IXmlSerializationService>().Deserialize<AssayProfile>(path).Name : null;
+            });
 
             Controller.SaveAssayProfile(path);
 
             Assert.Equal("Saved", container.Resolve<IXmlSerializationService>().Deserialize<AssayProfile>(path).Name);
             Assert.Equal("Saved", ((SampleParameterService)container.Resolve<IPluginManager>().Resolve<IPluginParameterService>(key)).LastProfileDeclaredFinal.Name);
             Assert.Equal(1, published);
+            Assert.Equal("Saved", nameInFileWhenPublished);
             Assert.False(Controller.AreUnsavedChangesPresent());
             File.Delete(path);
         }
