@@ -124,9 +124,8 @@ namespace Ident.AssayProfileEditor.Dialogs.NewAssayProfileDialog
         if (value != this.selectedPluginKeyIndex)
         {
           this.selectedPluginKeyIndex = value;
-          // ElementAt throws when the index is out of range, so -1 (no selection) is never passed
-          // through here once another index has been set.
-          this.SelectedAssayProfileType = this.AssayProfileTypeList.ElementAt(this.selectedPluginKeyIndex);
+          // -1 (no selection, as the combo box sets it when its list is rebuilt) selects no type.
+          this.SelectedAssayProfileType = this.AssayProfileTypeList.ElementAtOrDefault(this.selectedPluginKeyIndex);
         }
       }
     }
@@ -163,10 +162,9 @@ namespace Ident.AssayProfileEditor.Dialogs.NewAssayProfileDialog
         // name gets the product name of the first module found.
         if (string.Compare(plugin.PluginKey.Name, key.Name, StringComparison.Ordinal) == 0)
         {
-          // Looks up the file by assembly simple name plus ".dll", relative to the current
-          // directory, so a plugin assembly loaded from elsewhere may not be found. ProductName is
-          // trimmed before display.
-          pluginProductName = FileVersionInfo.GetVersionInfo(plugin.PluginAssembly.GetName().Name + ".dll").ProductName.Trim();
+          // Reads the file the plugin assembly was loaded from. ProductName is trimmed before
+          // display; a missing one gives the empty string.
+          pluginProductName = (FileVersionInfo.GetVersionInfo(plugin.PluginAssembly.Location).ProductName ?? string.Empty).Trim();
           break;
         }
       }
