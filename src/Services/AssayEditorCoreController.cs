@@ -497,9 +497,9 @@ namespace Ident.AssayProfileEditor.Services
             pluginAssayProfile.AllowedKitMaterialNumbers.Clear();
             pluginAssayProfile.AllowedKitMaterialNumbers.AddRange(this.m_editedAssayProfile.AllowedKitMaterialNumbers);
 
-            // The original plugin version is overwritten with the current plugin version, so after
-            // a load that rebound the key, the newer version is recorded.
-            pluginAssayProfile.OriginalPluginVersion = this.m_editedAssayProfile.PluginKey.Version;
+            // The original plugin version is kept, also after a load that rebound the key to a newer
+            // plugin version.
+            pluginAssayProfile.OriginalPluginVersion = this.m_editedAssayProfile.OriginalPluginVersion;
 
             return pluginAssayProfile;
         }
