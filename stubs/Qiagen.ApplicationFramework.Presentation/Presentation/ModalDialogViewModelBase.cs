@@ -50,6 +50,8 @@ namespace Qiagen.ApplicationFramework.Presentation.MVVM
                 Prepare(null, null);
             }
             Activate();
+            // Bound only after OnActivate, since a dialog fills there what its view lists without change notices.
+            ((IView)View).ViewModel = this;
             var window = new Window
             {
                 Title = DisplayName,

@@ -171,10 +171,13 @@ namespace Qiagen.ApplicationFramework.Presentation.MVVM
             return Container.Resolve<IQiagenLoggerFacade>();
         }
 
-        /// <summary>Binds the view to this view model and adds the view's regions to ScopedRegionManager.</summary>
+        /// <summary>Binds the view to this view model (a modal dialog binds it in ShowModal, once activated) and adds the view's regions to ScopedRegionManager.</summary>
         private void AttachView()
         {
-            ((IView)View).ViewModel = this;
+            if (!(this is ModalDialogViewModelBase))
+            {
+                ((IView)View).ViewModel = this;
+            }
             RegionHost.RegisterRegions(View, ScopedRegionManager);
         }
     }
