@@ -47,10 +47,9 @@ namespace Ident.AssayProfileEditor.Dialogs.Steps
     {
         #region  Private Consts
         /// <summary>
-        /// Exactly seven digits. It is used to check kit material numbers in Closed mode, not the
-        /// profile version.
+        /// Exactly seven digits, the format of kit material numbers in Closed mode.
         /// </summary>
-        private const string ProfileVerRegEx = @"^\d{7}$";
+        private const string MaterialNumberRegEx = @"^\d{7}$";
         private const string APSNameRegEx = @"^\S{1,40}$";
         #endregion
 
@@ -59,12 +58,12 @@ namespace Ident.AssayProfileEditor.Dialogs.Steps
         /// Holds the messages the page shows. Each validation pass clears and rebuilds it: errors
         /// first, then the conditional hints, then the three fixed info items.
         /// </summary>
-        private readonly QiagenObservableCollection<MessageItem> _qiagenObservableCollection;
-        private readonly Qiagen.ApplicationFramework.Presentation.Services.ObjectNameValidation.IObjectNameValidationService _iObjectNameValidationService;
+        private readonly QiagenObservableCollection<MessageItem> _validationErrorMessages;
+        private readonly Qiagen.ApplicationFramework.Presentation.Services.ObjectNameValidation.IObjectNameValidationService _objectNameValidationService;
         private readonly MessageItem _messageItemAssayLibraryInfo;
         private readonly MessageItem _messageItemGeneralInfo;
         private readonly MessageItem _messageItemAdditionalInfo;
-        private readonly MessageItem _infotiAssayLibraryOld;
+        private readonly MessageItem _messageItemAssayLibraryOldInfo;
         private readonly MessageItem _infoBoxResults;
         private readonly MessageItem _messageItemMaterialNumberInfo;
         private readonly MessageItem _messageItemApsNameInfo;
@@ -88,7 +87,7 @@ namespace Ident.AssayProfileEditor.Dialogs.Steps
         private Ident.Infrastructure.TransferObjects.AssayProfileAdministrativeTO _assayProfileAdministrativeTO;
         private Ident.Infrastructure.Interfaces.IAssayEditorCoreController _assayEditorCoreController;
         private IAssayProfileXmlService _assayProfileXmlService;
-        private ISessionController _iSessionController;
+        private ISessionController _sessionController;
         private IPluginManager _pluginManager;
         private QiagenVersion _applicationVersion;
 
@@ -103,14 +102,14 @@ namespace Ident.AssayProfileEditor.Dialogs.Steps
             : base(container)
         {
             EventAggregator = eventAggregator;
-            _qiagenObservableCollection = new QiagenObservableCollection<MessageItem>();
-            _iObjectNameValidationService = container.Resolve<Qiagen.ApplicationFramework.Presentation.Services.ObjectNameValidation.IObjectNameValidationService>();
+            _validationErrorMessages = new QiagenObservableCollection<MessageItem>();
+            _objectNameValidationService = container.Resolve<Qiagen.ApplicationFramework.Presentation.Services.ObjectNameValidation.IObjectNameValidationService>();
             _pluginManager = container.Resolve<IPluginManager>();
             _applicationVersion = QiagenVersion.Parse(ThisAssembly.InformationalVersion);
             _messageItemAssayLibraryInfo = new MessageItem(MessageSeverity.Information, new QiagenMessage(Messages.MessageKeys.AssayProfileEditor_AssayLibrary_info));
             _messageItemGeneralInfo = new MessageItem(MessageSeverity.Information, new QiagenMessage(Messages.MessageKeys.AssayProfileEditor_General_info));
             _messageItemAdditionalInfo = new MessageItem(MessageSeverity.Information, new QiagenMessage(Messages.MessageKeys.AssayProfileEditor_Additional_info));
-            _infotiAssayLibraryOld = new MessageItem(MessageSeverity.Information, new QiagenMessage(Messages.MessageKeys.AssayProfileEditor_AssayLibraryOld_info));
+            _messageItemAssayLibraryOldInfo = new MessageItem(MessageSeverity.Information, new QiagenMessage(Messages.MessageKeys.AssayProfileEditor_AssayLibraryOld_info));
             _infoBoxResults = new MessageItem(MessageSeverity.Information, new QiagenMessage(Messages.MessageKeys.AssayProfileEditor_Results_info));
             _messageItemMaterialNumberInfo = new MessageItem(MessageSeverity.Information, new QiagenMessage(Messages.MessageKeys.AssayProfileEditor_MaterialNumber_info));
             _messageItemApsNameInfo = new MessageItem(MessageSeverity.Information, new QiagenMessage(Messages.MessageKeys.AssayProfileEditor_ApsName_info));
@@ -175,7 +174,7 @@ namespace Ident.AssayProfileEditor.Dialogs.Steps
         {
             get
             {
-                return _qiagenObservableCollection;
+                return _validationErrorMessages;
             }
 
         }
@@ -183,7 +182,7 @@ namespace Ident.AssayProfileEditor.Dialogs.Steps
         /// <summary>
         /// Lazy load AssayProfileXmlService
         /// </summary>
-        private IAssayProfileXmlService IAssayProfileXmlService
+        private IAssayProfileXmlService AssayProfileXmlService
         {
             get
             {
@@ -195,15 +194,15 @@ namespace Ident.AssayProfileEditor.Dialogs.Steps
             }
         }
 
-        private ISessionController ISessionController
+        private ISessionController SessionController
         {
             get
             {
-                if (_iSessionController == null)
+                if (_sessionController == null)
                 {
-                    _iSessionController = Container.Resolve<ISessionController>();
+                    _sessionController = Container.Resolve<ISessionController>();
                 }
-                return _iSessionController;
+                return _sessionController;
             }
         }
 
@@ -367,11 +366,11 @@ namespace Ident.AssayProfileEditor.Dialogs.Steps
             MessageItem messageItem = ValidationResultConverter.ConvertToMessageItem(result);
             // Duplicates are detected by MessageWithId. The same rule hit on several items
             // therefore shows only once in the list.
-            if (_qiagenObservableCollection.Where(vem => vem.MessageWithId == messageItem.MessageWithId).Count() > 0)
+            if (_validationErrorMessages.Where(vem => vem.MessageWithId == messageItem.MessageWithId).Count() > 0)
             {
                 return;
             }
-            _qiagenObservableCollection.Add(messageItem);
+            _validationErrorMessages.Add(messageItem);
         }
 
         /// <summary>
@@ -617,7 +616,7 @@ namespace Ident.AssayProfileEditor.Dialogs.Steps
                 UnsubscribePropertyChanged(AssayProfileAdministrativeTO.AllowedKitMaterialNumbers, OnAssayProfileAdministrativeTOPropertyChanged);
             }
             // Everything is rebuilt from scratch, so messages for rules that now pass disappear.
-            _qiagenObservableCollection.Clear();
+            _validationErrorMessages.Clear();
             // First check each property of the AssayProfileAdministrativeTO and update the error Provider
             ValidationResults results = new ValidationResults();
 
@@ -734,7 +733,7 @@ namespace Ident.AssayProfileEditor.Dialogs.Steps
             // The flags are recomputed on each pass from the error messages already in the list.
             _hasMaterialNumberError = false;
             _hasApsNameError = false;
-            foreach (MessageItem messageItem in _qiagenObservableCollection)
+            foreach (MessageItem messageItem in _validationErrorMessages)
             {
                 // Errors are matched by their message key id as an invariant-culture string, the
                 // same form as MessageItem.ItemId.
@@ -752,9 +751,9 @@ namespace Ident.AssayProfileEditor.Dialogs.Steps
 
             AddAssayErrorMessage();
             // The three fixed info items are appended on every pass after the conditional hints.
-            _qiagenObservableCollection.Add(_messageItemAssayLibraryInfo);
-            _qiagenObservableCollection.Add(_messageItemGeneralInfo);
-            _qiagenObservableCollection.Add(_messageItemAdditionalInfo);
+            _validationErrorMessages.Add(_messageItemAssayLibraryInfo);
+            _validationErrorMessages.Add(_messageItemGeneralInfo);
+            _validationErrorMessages.Add(_messageItemAdditionalInfo);
         }
 
         /// <summary>
@@ -764,22 +763,22 @@ namespace Ident.AssayProfileEditor.Dialogs.Steps
         {
             if (_hasMaterialNumberError)
             {
-                _qiagenObservableCollection.Add(_messageItemMaterialNumberInfo);
+                _validationErrorMessages.Add(_messageItemMaterialNumberInfo);
             }
 
             if (_hasApsNameError)
             {
-                _qiagenObservableCollection.Add(_messageItemApsNameInfo);
+                _validationErrorMessages.Add(_messageItemApsNameInfo);
             }
 
             if (AssayProfileAdministrativeTO.IsQuantitative)
             {
-                _qiagenObservableCollection.Add(_infotiAssayLibraryOld);
+                _validationErrorMessages.Add(_messageItemAssayLibraryOldInfo);
             }
 
             if (AssayProfileAdministrativeTO.IsConcentrationFactorDefined)
             {
-                _qiagenObservableCollection.Add(_infoBoxResults);
+                _validationErrorMessages.Add(_infoBoxResults);
             }
 
         }
@@ -930,7 +929,7 @@ namespace Ident.AssayProfileEditor.Dialogs.Steps
             {
                 // The service reports an invalid name by throwing a QiagenException. The
                 // exception's message becomes the field error.
-                _iObjectNameValidationService.Validate(value, objectName);
+                _objectNameValidationService.Validate(value, objectName);
             }
             catch (QiagenException ex)
             {
@@ -1019,13 +1018,13 @@ namespace Ident.AssayProfileEditor.Dialogs.Steps
                 return;
             }
 
-            var applicationMode = ISessionController.CurrentSession.Mode;
+            var applicationMode = SessionController.CurrentSession.Mode;
             QiagenMessage qiagenMessage = null;
             // Closed mode requires exactly seven digits, e.g. "1234567". Non-digits or six digits
             // fail.
             if (applicationMode.Equals(ApplicationModes.Closed))
             {
-                if (String.IsNullOrWhiteSpace(assayKitMaterialNumber.MaterialNumber) || !Regex.IsMatch(assayKitMaterialNumber.MaterialNumber, ProfileVerRegEx))
+                if (String.IsNullOrWhiteSpace(assayKitMaterialNumber.MaterialNumber) || !Regex.IsMatch(assayKitMaterialNumber.MaterialNumber, MaterialNumberRegEx))
                 {
                     qiagenMessage = new QiagenMessage(Ident.AssayProfileEditor.Resources.ErrorMessages.MessageKeys.AssayProfileEditor_MaterialNumberOf7Digits_msg);
                 }
@@ -1212,7 +1211,7 @@ namespace Ident.AssayProfileEditor.Dialogs.Steps
             // Check the signature
             try
             {
-                if (!IAssayProfileXmlService.CheckSignature(args.Path))
+                if (!AssayProfileXmlService.CheckSignature(args.Path))
                 {
                     this.HandleFileLoadError(args, new QiagenMessage(ErrorMessages.MessageKeys.AssayProfileViewModel_InvalidSignature_msg), Ident.AssayProfileEditor.Resources.Labels.ErrorDialogCaption_lbl);
                     return;
@@ -1229,7 +1228,7 @@ namespace Ident.AssayProfileEditor.Dialogs.Steps
             // check the application mode
             try
             {
-                var administrationInfo = IAssayProfileXmlService.ReadAdministrationInfo(args.Path);
+                var administrationInfo = AssayProfileXmlService.ReadAdministrationInfo(args.Path);
                 applicationMode = administrationInfo.AssayProfileKey.ApplicationMode;
                 pluginKey = administrationInfo.PluginKey;
                 applicationVersion = administrationInfo.ApplicationVersion;
@@ -1244,9 +1243,9 @@ namespace Ident.AssayProfileEditor.Dialogs.Steps
 
             // The profile's mode must equal the session mode. The error text depends on which mode
             // the session is in.
-            if (!applicationMode.Equals(this.ISessionController.CurrentSession.Mode))
+            if (!applicationMode.Equals(this.SessionController.CurrentSession.Mode))
             {
-                if (this.ISessionController.CurrentSession.Mode.Equals(ApplicationModes.UserDefinedTest))
+                if (this.SessionController.CurrentSession.Mode.Equals(ApplicationModes.UserDefinedTest))
                 {
                     HandleFileLoadError(args, new QiagenMessage(ErrorMessages.MessageKeys.AssayProfileViewModel_AsasyProfileAlreadyExists_Locked_msg), Ident.AssayProfileEditor.Resources.Labels.ErrorDialogCaption_lbl);
                 }
