@@ -304,8 +304,8 @@ namespace Ident.AssayProfileEditor.Dialogs
             }
             else
             {
-                var finalizeAssayType = Container.Resolve<IFinalizeAssayProfileViewModel>();
-                if (finalizeAssayType.ShowDialog() != System.Windows.MessageBoxResult.OK)
+                var finalizeAssayProfileDialog = Container.Resolve<IFinalizeAssayProfileViewModel>();
+                if (finalizeAssayProfileDialog.ShowDialog() != System.Windows.MessageBoxResult.OK)
                 {
                     return ;
                 }
@@ -315,7 +315,7 @@ namespace Ident.AssayProfileEditor.Dialogs
             // Let user choose directory and file name to where profile to save.
             // Filter is set to Iap files. Initial directory is determined by
             // last used directory.
-            ISaveFileDialogViewModel savePlateFileDialog =
+            ISaveFileDialogViewModel saveFileDialog =
                 Container.Resolve<ISaveFileDialogViewModel>();
             // The handler subscribed here runs the actual save when the dialog reports a chosen
             // path, so the profile is written before the dialog returns OK. The subscription must
@@ -324,7 +324,7 @@ namespace Ident.AssayProfileEditor.Dialogs
             try
             {
                 EventAggregator.GetEvent<ValidateFileDialogSelectedPathEvent>().Subscribe(ValidateSaveAssayProfile);
-                if (savePlateFileDialog.ShowDialog(
+                if (saveFileDialog.ShowDialog(
                         AssayProfileEditorResources.Labels.AssayProfile_Save_Caption_lbl,
                         MostRecentlyUsedService.AssayProfileDevelopmentPath,
                         AssayProfileEditorResources.Labels.AssayProfile_Iap_Filter_lbl,
@@ -332,7 +332,7 @@ namespace Ident.AssayProfileEditor.Dialogs
                 {
                     // The folder is remembered only after a confirmed save, so a cancelled dialog
                     // leaves the last used location unchanged.
-                    MostRecentlyUsedService.AssayProfileDevelopmentPath = savePlateFileDialog.SelectedPath;
+                    MostRecentlyUsedService.AssayProfileDevelopmentPath = saveFileDialog.SelectedPath;
                 }
             }
             finally
