@@ -22,7 +22,7 @@ namespace Ident.AssayProfileEditor.Dialogs.Steps
         /// <summary>
         /// Required parameter in the DataObject.AddPastingHandler method.
         /// </summary>
-        private DataObjectPastingEventHandler pastinghandle;
+        private DataObjectPastingEventHandler pastingHandler;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="AssayProfileView" /> class.
@@ -33,10 +33,10 @@ namespace Ident.AssayProfileEditor.Dialogs.Steps
         {
             // The mode is read once, at construction. A later change of the session mode does not
             // affect the input checks of this view.
-            appMode = UnityContainerExtensions.Resolve<ISessionController>(container).CurrentSession.Mode;
+            appMode = container.Resolve<ISessionController>().CurrentSession.Mode;
             // A single delegate instance is kept so that RemovePastingHandler gets the same
             // instance that was added and can take it off.
-            this.pastinghandle = new DataObjectPastingEventHandler(OnPaste);
+            this.pastingHandler = new DataObjectPastingEventHandler(OnPaste);
             this.InitializeComponent();
         }
 
@@ -147,7 +147,7 @@ namespace Ident.AssayProfileEditor.Dialogs.Steps
             double? sampleInput = (this.ViewModel as AssayProfileViewModel).AssayProfileAdministrativeTO.SampleInputVolume;
             if (sampleInput.HasValue)
             {
-                txt1.Text = sampleInput.ToString();
+                txtSampleInputVol.Text = sampleInput.ToString();
             }
         }
 
@@ -158,10 +158,10 @@ namespace Ident.AssayProfileEditor.Dialogs.Steps
         /// <param name="e">The <see cref="System.Windows.RoutedEventArgs"/> instance containing the event data.</param>
         private void TxtEluateVol_LostFocus(object sender, RoutedEventArgs e)
         {
-            double? txtEluate = (this.ViewModel as AssayProfileViewModel).AssayProfileAdministrativeTO.EluateVolume;
-            if (txtEluate.HasValue)
+            double? eluateVolume = (this.ViewModel as AssayProfileViewModel).AssayProfileAdministrativeTO.EluateVolume;
+            if (eluateVolume.HasValue)
             {
-                txt2.Text = txtEluate.ToString();
+                txtEluateVol.Text = eluateVolume.ToString();
             }
         }
 
@@ -207,11 +207,11 @@ namespace Ident.AssayProfileEditor.Dialogs.Steps
         private void MaskedTextBox_PreviewExecuted(object sender, ExecutedRoutedEventArgs e)
         {
             // the pasting handler is removed first so that it is registered only once
-            var masktexgtbox = (MaskedTextBox)sender;
+            var maskedTextBox = (MaskedTextBox)sender;
             // PreviewExecuted fires for every command run on the box. Removing the handler before
             // adding it keeps exactly one registration, so OnPaste never runs twice for one paste.
-            DataObject.RemovePastingHandler(masktexgtbox, this.pastinghandle);
-            DataObject.AddPastingHandler(masktexgtbox, this.pastinghandle);
+            DataObject.RemovePastingHandler(maskedTextBox, this.pastingHandler);
+            DataObject.AddPastingHandler(maskedTextBox, this.pastingHandler);
         }
 
         /// <summary>
