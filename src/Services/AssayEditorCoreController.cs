@@ -201,12 +201,9 @@ namespace Ident.AssayProfileEditor.Services
             result.IsConcentrationFactorDefined = this.m_editedAssayProfile.IsConcentrationFactorDefined;
             result.IsQuantitative = this.m_editedAssayProfile.IsQuantitative;
 
-            #region IVY_WP2_Issue_188
-
             result.IsQIAsymphonySpasUsedUpfront = this.m_editedAssayProfile.IsQIAsymphonySpasUsedUpfront;
             result.IsSampleSplitOverTubes = this.m_editedAssayProfile.IsSampleSplitOverTubes;
             result.IsKitIdentificationEntered = this.m_editedAssayProfile.IsKitIdentificationEntered;
-            #endregion
 
             result.AssayParameterSetNames.AddRange(this.m_editedAssayProfile.AssayParameterSetNames);
             result.AllowedKitMaterialNumbers.AddRange(this.m_editedAssayProfile.AllowedKitMaterialNumbers);
@@ -255,11 +252,9 @@ namespace Ident.AssayProfileEditor.Services
             this.m_editedAssayProfile.Comment = transferObject.Comment;
             this.m_editedAssayProfile.IsQuantitative = transferObject.IsQuantitative;
 
-            #region VIVY_WP2_Issue_188
             this.m_editedAssayProfile.IsQIAsymphonySpasUsedUpfront = transferObject.IsQIAsymphonySpasUsedUpfront;
             this.m_editedAssayProfile.IsSampleSplitOverTubes = transferObject.IsSampleSplitOverTubes;
             this.m_editedAssayProfile.IsKitIdentificationEntered = transferObject.IsKitIdentificationEntered;
-            #endregion
 
             this.m_editedAssayProfile.IsConcentrationFactorDefined = transferObject.IsConcentrationFactorDefined;
             this.m_editedAssayProfile.SampleInputVolume = transferObject.SampleInputVolume;
@@ -478,11 +473,9 @@ namespace Ident.AssayProfileEditor.Services
             pluginAssayProfile.Comment = this.m_editedAssayProfile.Comment;
             pluginAssayProfile.IsQuantitative = this.m_editedAssayProfile.IsQuantitative;
 
-            #region VIVY_WP2_Issue_188
             pluginAssayProfile.IsQIAsymphonySpasUsedUpfront = this.m_editedAssayProfile.IsQIAsymphonySpasUsedUpfront;
             pluginAssayProfile.IsSampleSplitOverTubes = this.m_editedAssayProfile.IsSampleSplitOverTubes;
             pluginAssayProfile.IsKitIdentificationEntered = this.m_editedAssayProfile.IsKitIdentificationEntered;
-            #endregion
 
             pluginAssayProfile.IsConcentrationFactorDefined = this.m_editedAssayProfile.IsConcentrationFactorDefined;
             pluginAssayProfile.SampleInputVolume = this.m_editedAssayProfile.SampleInputVolume;
