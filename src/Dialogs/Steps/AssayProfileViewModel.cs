@@ -1155,21 +1155,21 @@ namespace Ident.AssayProfileEditor.Dialogs.Steps
                     return;
                 }
             }
-            var assayProfile = Container.Resolve<IOpenFileDialogViewModel>();
+            var openFileDialog = Container.Resolve<IOpenFileDialogViewModel>();
             try
             {
                 // ValidateIapFileLoading runs only while this dialog is open. The finally block
                 // removes it even when loading throws.
                 EventAggregator.GetEvent<ValidateFileDialogSelectedPathEvent>().Subscribe(ValidateIapFileLoading);
 
-                if (assayProfile.ShowDialog(
+                if (openFileDialog.ShowDialog(
                         Ident.AssayProfileEditor.Resources.Labels.AssayProfile_LoadAssayProfileCaption_lbl,
                         MostRecentlyUsedService.AssayProfileDevelopmentPath,
                         Ident.AssayProfileEditor.Resources.Labels.AssayProfile_Iap_Filter_lbl) == MessageBoxResult.OK)
                 {
                     // Remembers the folder only after a successful choice, so the next load dialog
                     // starts there.
-                    MostRecentlyUsedService.AssayProfileDevelopmentPath = assayProfile.SelectedPath;
+                    MostRecentlyUsedService.AssayProfileDevelopmentPath = openFileDialog.SelectedPath;
 
                     var eventArgs =
                         new AddFlexiblePagesEventArgs(AssayEditorCoreController.EditedAssayProfile.PluginKey);
